@@ -117,15 +117,15 @@ namespace INVXML
             }
         }
         /// <summary>
-        /// Parses with the thread's current culture after turning dots into commas, so the result
-        /// depends on the machine's decimal separator; output is always written with a dot via
+        /// Parses with pt-PT, whose decimal separator is the comma, after turning dots into commas,
+        /// whatever the machine's culture; output is always written with a dot via
         /// en-US. If parsing fails, TryParse leaves r at zero and the node is written as "0.00".
         /// </summary>
         public string corrigevalor(string valor)
         {
             decimal r = 0;
             valor = valor.Replace(".", ",");
-            decimal.TryParse(valor, out r);
+            decimal.TryParse(valor, System.Globalization.NumberStyles.Number, new System.Globalization.CultureInfo("pt-PT", false), out r);
             // Math.Round on decimal uses banker's rounding by default, so 2.345 becomes 2.34 and
             // 2.355 becomes 2.36.
             r = Math.Round(r, 2);
