@@ -34,7 +34,9 @@ namespace INVXML
             progbar.Refresh();
             // Text drawn with CreateGraphics is not kept by the control and disappears on its next
             // repaint.
-            progbar.CreateGraphics().DrawString(percent.ToString() + "%", new Font("Arial", (float)8.25, FontStyle.Regular), Brushes.Black, new PointF(progbar.Width / 2 - 10, progbar.Height / 2 - 7));
+            using (Graphics g = progbar.CreateGraphics())
+            using (Font font = new Font("Arial", (float)8.25, FontStyle.Regular))
+                g.DrawString(percent.ToString() + "%", font, Brushes.Black, new PointF(progbar.Width / 2 - 10, progbar.Height / 2 - 7));
         }
         private void CBActualizar_Click(object sender, EventArgs e)
         {
@@ -87,11 +89,10 @@ namespace INVXML
                     {
                         foreach (XmlNode innernode in node.ChildNodes)
                         {
-                            if (innernode.Name == "ClosingStockQuantity")
+                            if (innernode.Name == "ClosingStockQuantity" && innernode.HasChildNodes)
                             {
                                 // Assumes the element's first child is a text node; an empty
-                                // ClosingStockQuantity element throws and the whole save is
-                                // abandoned.
+                                // ClosingStockQuantity element is left as it is.
                                 innernode.ChildNodes.Item(0).Value = corrigevalor(innernode.ChildNodes.Item(0).Value);
                             }
                         }

@@ -111,31 +111,32 @@ namespace INVXML.Tests
             Thread.CurrentThread.CurrentCulture = new CultureInfo("en-US");
             var path = WriteFile("<Inventario><Header><ClosingStockQuantity>1.234</ClosingStockQuantity></Header>"
                 + "<Stock><ProductCode>A.1</ProductCode><ClosingStockQuantity>12.345</ClosingStockQuantity></Stock>"
-                + "<Stock><ClosingStockQuantity>7.5</ClosingStockQuantity></Stock>"
+                + "<Stock><ClosingStockQuantity>7.5</ClosingStockQuantity></Stock><Stock><ClosingStockQuantity/></Stock>"
                 + "<Stock><ClosingStockQuantity>3.14159</ClosingStockQuantity></Stock></Inventario>");
             using (var form = ShowForm())
             {
                 Click(form, "CBActualizar_Click", path);
                 Assert.Equal(new[] { "OK" }, Click(form, "CBGravar_Click"));
                 Assert.Equal("Processado com Sucesso!", Find(form, "LB_Resultado").Text);
-                Assert.Equal(4, Form1.artstkpass);
+                Assert.Equal(5, Form1.artstkpass);
             }
             var saved = new XmlDocument();
             saved.Load(Path.Combine(Path.GetDirectoryName(path), "stock_RETIF.xml"));
-            Assert.Equal(new[] { "12.34", "7.50", "3.14" }, saved.SelectNodes("//Stock/ClosingStockQuantity").Cast<XmlNode>().Select(n => n.InnerText));
+            Assert.Equal(new[] { "12.34", "7.50", "", "3.14" }, saved.SelectNodes("//Stock/ClosingStockQuantity").Cast<XmlNode>().Select(n => n.InnerText));
             Assert.Equal("1.234", saved.SelectSingleNode("//Header/ClosingStockQuantity").InnerText);
             Assert.Equal("A.1", saved.SelectSingleNode("//ProductCode").InnerText);
         }
 
         [Fact]
-        public void Processar_EmptyQuantity_ShowsTheErrorAndSavesNothing()
+        public void Processar_FileGoneSinceFich_ShowsTheErrorAndSavesNothing()
         {
-            var path = WriteFile("<Inventario><Stock><ClosingStockQuantity>1.5</ClosingStockQuantity></Stock><Stock><ClosingStockQuantity/></Stock></Inventario>");
+            var path = WriteFile("<Inventario><Stock><ClosingStockQuantity>1.5</ClosingStockQuantity></Stock></Inventario>");
             using (var form = ShowForm())
             {
                 Click(form, "CBActualizar_Click", path);
+                File.Delete(path);
                 var shown = Click(form, "CBGravar_Click");
-                Assert.StartsWith("Object reference not set", Find(form, "LB_Resultado").Text);
+                Assert.Contains("stock.xml", Find(form, "LB_Resultado").Text);
                 Assert.Equal(new[] { Find(form, "LB_Resultado").Text }, shown);
             }
             Assert.Empty(Directory.GetFiles(Path.GetDirectoryName(path), "*_RETIF.xml"));
