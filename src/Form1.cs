@@ -30,12 +30,12 @@ namespace INVXML
         {
             progbar.Value = artstkpass;
             // Example: value 30 of maximum 120 gives 25, drawn as "25%" over the bar.
-            int percent = (int)(((double)progbar.Value / (double)progbar.Maximum) * 100);
+            int percent = (int)(((double)progbar.Value / progbar.Maximum) * 100);
             progbar.Refresh();
             // Text drawn with CreateGraphics is not kept by the control and disappears on its next
             // repaint.
             using (Graphics g = progbar.CreateGraphics())
-            using (Font font = new Font("Arial", (float)8.25, FontStyle.Regular))
+            using (Font font = new Font("Arial", 8.25F, FontStyle.Regular))
                 g.DrawString(percent.ToString() + "%", font, Brushes.Black, new PointF(progbar.Width / 2 - 10, progbar.Height / 2 - 7));
         }
         private void CBActualizar_Click(object sender, EventArgs e)
