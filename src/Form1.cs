@@ -130,8 +130,7 @@ namespace INVXML
             // Math.Round on decimal uses banker's rounding by default, so 2.345 becomes 2.34 and
             // 2.355 becomes 2.36.
             r = Math.Round(r, 2);
-            valor = r.ToString("0.00", new System.Globalization.CultureInfo("en-US", false));
-            return valor;
+            return r.ToString("0.00", new System.Globalization.CultureInfo("en-US", false));
         }
         public static string strLeft(string strValue, int intLength)
         {
